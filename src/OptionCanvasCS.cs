@@ -2140,7 +2140,7 @@ public class OptionCanvasCS : MonoBehaviour {
                         if (obj.name == "BgmSeltxt")
                         {
                             target = obj.gameObject.GetComponent<Text>();
-                            target.text = VolumBGM.ToString();
+                            target.text = (VolumBGM * 100).ToString();
                             VolumBGM = BgmConfSelect_y;
                         }
                     }
@@ -2702,7 +2702,7 @@ public class OptionCanvasCS : MonoBehaviour {
                         if (obj.name == "SESeltxt")
                         {
                             target = obj.gameObject.GetComponent<Text>();
-                            target.text = VolumSE.ToString();
+                            target.text = (VolumSE * 100).ToString();
                             VolumSE = SeConfSelect_y;
                         }
                     }

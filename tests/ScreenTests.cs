@@ -110,7 +110,7 @@ public class ScreenTests : IDisposable
         Assert.Equal("90", Shown(Type("wait 25", "UpArrow", "wait 2"), label));
         Move("UpArrow");
         Assert.Equal("100", Shown(Move("UpArrow"), label));
-        Type("");
+        Assert.Equal("100", Shown(Type(""), label));
         Assert.Equal("0", Shown(Type(""), label));
         Type("Z", "");
 
