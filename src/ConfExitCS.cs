@@ -35,7 +35,7 @@ public class ConfExitCS : MonoBehaviour
 
 	void OnMouseOver()
 	{
-		OptionCanvasCS.ConfigAll_Select_pos_y = 3;
+		OptionCanvasCS.ConfigAll_Select_pos_y = 4;
 		OptionCanvasCS.CnfSel_Timer = 0;
 		GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
 

@@ -187,6 +187,18 @@ public class ScreenTests : IDisposable
     }
 
     [Fact]
+    public void PointerOverExitSavesAndReturns()
+    {
+        Scenes.Option();
+        Type("");
+        File.Delete(ConfigPath);
+        AssertLit(Type("hover"), "ConfExit");
+
+        Assert.Equal("scene: Title", Type("Z"));
+        Assert.True(File.Exists(ConfigPath));
+    }
+
+    [Fact]
     public void ResultPanelsGoOnceTheirNameEntryEnds()
     {
         Scenes.EndResult();
