@@ -69,7 +69,7 @@ public class ScreenTests : IDisposable
 
         Assert.Equal(new[] { "joykey1", "joykey7", "joykey3", "joykey9", "", "VolumBGM = 80", "VolumSE = 80", "JoystickSensitivity = 50" }, File.ReadAllLines(ConfigPath));
         Assert.Contains("ShotSeltxt=joykey1 BombSeltxt=joykey7 SlowSeltxt=joykey3 PauseSeltxt=joykey9 BgmSeltxt=80 SESeltxt=80 SensitivitySeltxt=50", screen);
-        Assert.Single(screen.Split(' ').Where(part => part.StartsWith("Option_black(Clone)=")));
+        Assert.Single(screen.Split(' '), part => part.StartsWith("Option_black(Clone)="));
     }
 
     [Theory]
