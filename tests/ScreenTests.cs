@@ -137,7 +137,12 @@ public class ScreenTests : IDisposable
     // Fills Shot, Bomb, Slow and Pause with the joystick buttons given.
     static string Assign(params string[] presses)
     {
-        return Type(presses.SelectMany(press => new[] { "wait 25", press }).ToArray());
+        string shown = null;
+        foreach (string press in presses)
+        {
+            shown = Move(press);
+        }
+        return shown;
     }
 
     [Fact]
