@@ -196,7 +196,7 @@ public class OptionCanvasCS : MonoBehaviour {
         }
         catch (System.IO.FileNotFoundException)
         {
-            if (System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + "\\Config.txt"))
+            if (!System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + "\\Config.txt"))
             {
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter(System.IO.Directory.GetCurrentDirectory() + "\\Config.txt", false))
                 {
