@@ -502,9 +502,9 @@ public class OptionCanvasCS : MonoBehaviour {
                     CnfSel_Timer = 0;
                     Sound_ConfigSEFlag = true;
                     BgmSelectFlag = true;
-                    // Editing starts from the current volume in tenths: 0.8 gives step 8.
-                    // BgmSelect has rows for the whole steps 0 to 10.
-                    BgmConfSelect_y = VolumBGM * 10;
+                    // Editing starts from the current volume in tenths, rounded to a whole step:
+                    // 0.8 gives step 8. BgmSelect has rows for the whole steps 0 to 10.
+                    BgmConfSelect_y = Mathf.Round(VolumBGM * 10);
                 }
             }
             else if (ConfigAll_Select_pos_y == 1)
@@ -543,8 +543,8 @@ public class OptionCanvasCS : MonoBehaviour {
                     CnfSel_Timer = 0;
                     Sound_ConfigSEFlag = true;
                     SeSelectFlag = true;
-                    // Effect volume in tenths: 0.8 gives step 8.
-                    SeConfSelect_y = VolumSE * 10;
+                    // Effect volume in tenths, rounded to a whole step: 0.8 gives step 8.
+                    SeConfSelect_y = Mathf.Round(VolumSE * 10);
                 }
             }
             else if(ConfigAll_Select_pos_y == 2)
@@ -632,9 +632,9 @@ public class OptionCanvasCS : MonoBehaviour {
                     CnfSel_Timer = 0;
                     Sound_ConfigSEFlag = true;
                     SensitivitySelectFlag = true;
-                    // Sensitivity in tenths: 0.5 gives step 5, inside the 1 to 9 range that
-                    // SensitivitySelect handles.
-                    SensitivitySelect_y = SensitivityNum * 10;
+                    // Sensitivity in tenths, rounded to a whole step: 0.5 gives step 5, inside the
+                    // 1 to 9 range that SensitivitySelect handles.
+                    SensitivitySelect_y = Mathf.Round(SensitivityNum * 10);
                 }
             }
             else if(ConfigAll_Select_pos_y == 4)

@@ -120,6 +120,25 @@ public class ScreenTests : IDisposable
     }
 
     [Fact]
+    public void EditorsOpenOnAValueBetweenSteps()
+    {
+        File.WriteAllLines(ConfigPath, new[] { "joykey1", "joykey7", "joykey3", "joykey9", "", "VolumBGM = 85", "VolumSE = 80", "JoystickSensitivity = 55" });
+        Scenes.Option();
+        Type("Z", "");
+        Assert.Equal("90", Shown(Type("wait 25", "UpArrow", "wait 2"), "BgmSeltxt"));
+        Type("Z");
+        Move("UpArrow");
+        Move("UpArrow");
+        Type("Z", "");
+        Assert.Equal("70", Shown(Type("wait 25", "UpArrow", "wait 2"), "SensitivitySeltxt"));
+        Type("Z");
+        Move("DownArrow");
+
+        Assert.Equal("scene: Title", Type("Z"));
+        Assert.Equal(new[] { "VolumBGM = 90", "VolumSE = 80", "JoystickSensitivity = 70" }, File.ReadAllLines(ConfigPath).Skip(5));
+    }
+
+    [Fact]
     public void SensitivityStepsOneToNineAndWraps()
     {
         Scenes.Option();

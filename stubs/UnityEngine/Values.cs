@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine, not the engine itself: the value types that the scripts use.
+// Stand-in for the Unity engine, not the engine itself: the value types and the maths that the
+// scripts use.
 namespace UnityEngine
 {
     public struct Color
@@ -31,6 +32,17 @@ namespace UnityEngine
     /// </summary>
     public struct Quaternion
     {
+    }
+
+    public static class Mathf
+    {
+        /// <summary>
+        /// The nearest whole number; a half goes to the even one.
+        /// </summary>
+        public static float Round(float f)
+        {
+            return (float)System.Math.Round(f);
+        }
     }
 
     public enum KeyCode
