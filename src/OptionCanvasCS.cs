@@ -118,7 +118,7 @@ public class OptionCanvasCS : MonoBehaviour {
     /// <summary>
     /// Config.txt lines in file order, blank lines included.
     /// </summary>
-    List<string> al = new List<string>();
+    List<string> configLines = new List<string>();
 
     /// <summary>
     /// Button names when key assignment started; cancel restores them.
@@ -190,7 +190,7 @@ public class OptionCanvasCS : MonoBehaviour {
                 {
                     // Every line is kept, blank ones too, so indexes match the file: 0 to 3 button
                     // names, 4 blank, 5 BGM, 6 SE, 7 sensitivity.
-                    al.Add(line);
+                    configLines.Add(line);
                 }
             }
         }
@@ -221,7 +221,7 @@ public class OptionCanvasCS : MonoBehaviour {
                     //// StreamReaderで１行ずつ読み込む
                     while ((line = sr.ReadLine()) != null)
                     {
-                        al.Add(line);
+                        configLines.Add(line);
                     }
                 }
             }
@@ -269,17 +269,17 @@ public class OptionCanvasCS : MonoBehaviour {
         SensitivityNum = TitleCS.Sensitivity_Num;
 
         //読み込んだテキストファイル"Config.txt"を=で区切って配列とする
-        tempVolume = al[5].Split('=');
+        tempVolume = configLines[5].Split('=');
         // This expects at least eight lines, with '=' on lines 5 to 7. The part after '=' is the
         // number: "VolumBGM = 80" splits into "VolumBGM " and " 80". A shorter file, or a line
         // without '=', throws here and ends Start.
         BGM_str_Volume = tempVolume[1];
 
-        tempVolume = al[6].Split('=');
+        tempVolume = configLines[6].Split('=');
         // Same split for the effect volume on line 6.
         SE_str_Volume = tempVolume[1];
 
-        tempVolume = al[7].Split('=');
+        tempVolume = configLines[7].Split('=');
         // Same split for sensitivity on line 7.
         Sensitivity_str_Num = tempVolume[1];
 
