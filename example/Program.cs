@@ -22,8 +22,7 @@ public static class Program
         string line;
         while ((line = Console.ReadLine()) != null)
         {
-            string shown = Step(line);
-            Console.WriteLine(shown);
+            Console.WriteLine(Step(line));
             if (Engine.LoadedScene != null)
             {
                 return;
